@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class @GameOver : MonoBehaviour {
+public class GameOver : MonoBehaviour {
     public virtual void Update() {
         var hit = new RaycastHit();
         for(var i = 0; i < Input.touchCount; ++i) {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class @PlayAgain : MonoBehaviour {
+public class PlayAgain : MonoBehaviour {
     [System.NonSerialized]
     public static int gameOver;
 
@@ -20,7 +20,7 @@ public class @PlayAgain : MonoBehaviour {
     public virtual void OnMouseDown() {
         if(gameOver == 1) {
             gameOver = 0;
-            @Score.score = 0;
+            Score.score = 0;
             // gameOver and score are static and survive the reload, so both are reset first.
             Application.LoadLevel(Application.loadedLevel);
         }

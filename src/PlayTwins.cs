@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class @PlayTwins : MonoBehaviour {
+public class PlayTwins : MonoBehaviour {
     public virtual void OnMouseDown() {
         // The scene name must match a scene in the build settings.
         Application.LoadLevel("Twins");

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class @Quit : MonoBehaviour {
+public class Quit : MonoBehaviour {
     public virtual void Update() {
        if (PlayAgain.gameOver == 1) {
             renderer.enabled = true;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class @Score : MonoBehaviour {
+public class Score : MonoBehaviour {
     [System.NonSerialized]
     public static int score;
 
